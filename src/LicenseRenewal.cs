@@ -70,9 +70,7 @@ namespace TALLENEX.CRAWiz.LicenseRenewal
             catch (Exception exe)
             {
                 NLogger.WriteLog("Error", "LicenseRenewal.UpdateLicense", exe.Message + exe.StackTrace);
-                // Rethrowing the caught variable resets the stack trace seen by callers, so the
-                // full trace survives only in the log written above.
-                throw exe;
+                throw;
             }
             return isLicenseUpdated;            
         }
