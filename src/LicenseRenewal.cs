@@ -64,7 +64,7 @@ namespace TALLENEX.CRAWiz.LicenseRenewal
                 }
                 else
                 {
-                    NLogger.WriteLog("Error", "LicenseRenewal.UpdateLicense", string.Format("Unable to generate successfull connection string"));
+                    NLogger.WriteLog("Error", "LicenseRenewal.UpdateLicense", "Unable to generate successfull connection string");
                 }
             }
             catch (Exception exe)
